@@ -5,7 +5,6 @@ using PriveTro;
 using System.Data;
 using System.Windows.Forms;
 using AS300Analysis;
-using DundasWinChart;
 using System.Drawing.Imaging;
 namespace AS300Analysis
 {
