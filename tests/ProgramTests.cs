@@ -50,15 +50,13 @@ namespace AS300Analysis.Tests
             Application.DoEvents();
         }
 
-        private frmReport OpenReport(string menu)
+        /// <summary>Opens a report from the menu, checks its title and gives the viewer showing it.</summary>
+        private Control OpenReport(string menu, string kind)
         {
             Menu(menu);
-            return main.MdiChildren.OfType<frmReport>().Single();
-        }
-
-        private string ReportText(frmReport report)
-        {
-            return Find<Control>(report, "crvReportViewer").Text;
+            frmReport report = main.MdiChildren.OfType<frmReport>().Single();
+            Assert.Equal(kind + " Report - 03/12/2024 to 04/12/2024", report.Text);
+            return Find<Control>(report, "crvReportViewer");
         }
 
         [Fact]
@@ -153,9 +151,7 @@ namespace AS300Analysis.Tests
         [Fact]
         public void TransmitterReportShowsTheSelectedTransmitter()
         {
-            frmReport report = OpenReport("mnuReportsTransmitter");
-            Assert.Equal("Transmitter Report - 03/12/2024 to 04/12/2024", report.Text);
-            string text = ReportText(report);
+            string text = OpenReport("mnuReportsTransmitter", "Transmitter").Text;
             Assert.Contains("TransmitterNumber: \"01\"", text);
             Assert.Contains("IP1AverageTemp: \"4.8\"", text);
             Assert.Contains("IP2MaxTemp: \"N/A\"", text);
@@ -165,19 +161,16 @@ namespace AS300Analysis.Tests
         [Fact]
         public void GraphReportShowsTheFiguresAndTheGraphsPicture()
         {
-            frmReport report = OpenReport("mnuReportsGraph");
-            Assert.Equal("Graph Report - 03/12/2024 to 04/12/2024", report.Text);
-            Assert.Contains("MaxTemp1: \"8.6\"", ReportText(report));
-            Assert.Contains("[picture]", ReportText(report));
-            Assert.Equal(Find<Chart>(viewer, "chtTransReadings").Size, Find<Control>(report, "crvReportViewer").Controls.OfType<PictureBox>().Single().Image.Size);
+            Control report = OpenReport("mnuReportsGraph", "Graph");
+            Assert.Contains("MaxTemp1: \"8.6\"", report.Text);
+            Assert.Contains("[picture]", report.Text);
+            Assert.Equal(Find<Chart>(viewer, "chtTransReadings").Size, report.Controls.OfType<PictureBox>().Single().Image.Size);
         }
 
         [Fact]
         public void SummaryReportShowsAllTransmittersWithTheAlarms()
         {
-            frmReport report = OpenReport("mnuReportsSummary");
-            Assert.Equal("Summary Report - 03/12/2024 to 04/12/2024", report.Text);
-            string[] lines = ReportText(report).Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+            string[] lines = OpenReport("mnuReportsSummary", "Summary").Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
             Assert.Equal(new[] { "1\t123", "10\t456" }, lines.Where(l => l.StartsWith("1")).Select(l => string.Join("\t", l.Split('\t').Take(2))));
             Assert.Equal(2, lines.Count(l => l.Contains("+61400000001")));
         }
@@ -185,10 +178,9 @@ namespace AS300Analysis.Tests
         [Fact]
         public void AlarmReportShowsTheAlarms()
         {
-            frmReport report = OpenReport("mnuReportsAlarms");
-            Assert.Equal("Alarm Report - 03/12/2024 to 04/12/2024", report.Text);
-            Assert.Contains("RECEIVED\t+61400000001  \tInput 2", ReportText(report));
-            Assert.Contains("SENT\t+61400000001  \tInput 1", ReportText(report));
+            string text = OpenReport("mnuReportsAlarms", "Alarm").Text;
+            Assert.Contains("RECEIVED\t+61400000001  \tInput 2", text);
+            Assert.Contains("SENT\t+61400000001  \tInput 1", text);
         }
 
         [Fact]

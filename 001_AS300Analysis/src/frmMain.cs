@@ -47,13 +47,18 @@ namespace AS300Analysis
         }
 
         /// <summary>
-        /// Opens a new report window for the active viewer.
+        /// Opens a new report window for the active viewer, filled by the given report method.
         /// </summary>
-        private frmReport newReport()
+        private void openReport(Action<frmReport, frmViewTransmitter> setReport)
         {
-            frmReport report = new frmReport();
-            report.MdiParent = this;
-            return report;
+            frmViewTransmitter viewer = activeViewer;
+            if (viewer != null)
+            {
+                frmReport report = new frmReport();
+                report.MdiParent = this;
+                setReport(report, viewer);
+                report.Show();
+            }
         }
 
         private void mnuFileOpen_Click(object sender, EventArgs e)
@@ -87,46 +92,22 @@ namespace AS300Analysis
 
         private void mnuReportsTransmitter_Click(object sender, EventArgs e)
         {
-            frmViewTransmitter viewer = activeViewer;
-            if (viewer != null)
-            {
-                frmReport report = newReport();
-                report.setTransmitterReport(viewer.transFile.transFileTitle, viewer.selectedTransmitter, viewer.transmitterReadings);
-                report.Show();
-            }
+            openReport((report, viewer) => report.setTransmitterReport(viewer.transFile.transFileTitle, viewer.selectedTransmitter, viewer.transmitterReadings));
         }
 
         private void mnuReportsGraph_Click(object sender, EventArgs e)
         {
-            frmViewTransmitter viewer = activeViewer;
-            if (viewer != null)
-            {
-                frmReport report = newReport();
-                report.setGraphReport(viewer.transFile.transFileTitle, viewer.selectedTransmitter, viewer.chartFileName);
-                report.Show();
-            }
+            openReport((report, viewer) => report.setGraphReport(viewer.transFile.transFileTitle, viewer.selectedTransmitter, viewer.chartFileName));
         }
 
         private void mnuReportsSummary_Click(object sender, EventArgs e)
         {
-            frmViewTransmitter viewer = activeViewer;
-            if (viewer != null)
-            {
-                frmReport report = newReport();
-                report.setSummaryReport(viewer.transFile.transFileTitle, viewer.getTransmitters, viewer.alarmData);
-                report.Show();
-            }
+            openReport((report, viewer) => report.setSummaryReport(viewer.transFile.transFileTitle, viewer.getTransmitters, viewer.alarmData));
         }
 
         private void mnuReportsAlarms_Click(object sender, EventArgs e)
         {
-            frmViewTransmitter viewer = activeViewer;
-            if (viewer != null)
-            {
-                frmReport report = newReport();
-                report.setAlarmReport(viewer.transFile.transFileTitle, viewer.alarmData);
-                report.Show();
-            }
+            openReport((report, viewer) => report.setAlarmReport(viewer.transFile.transFileTitle, viewer.alarmData));
         }
     }
 }
