@@ -19,7 +19,7 @@ namespace AS300Analysis.Properties
         }
 
         /// <summary>
-        /// The transmitter viewer's window size, first the designed one.
+        /// The transmitter viewer's window size; at first the size it was designed at.
         /// </summary>
         [UserScopedSetting]
         [DefaultSettingValue("870, 550")]
