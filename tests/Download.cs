@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 
 namespace AS300Analysis.Tests
@@ -29,6 +30,21 @@ namespace AS300Analysis.Tests
             string path = Path.Combine(folder, name);
             File.WriteAllText(path, text);
             return path;
+        }
+
+        /// <summary>Runs the action under the named culture, then puts the current one back.</summary>
+        public static void UnderCulture(string name, Action action)
+        {
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo(name);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
     }
 }

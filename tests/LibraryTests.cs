@@ -56,6 +56,11 @@ namespace AS300Analysis.Tests
             Assert.Equal(7.0m, reading.Probe2UpperLimit);
             Assert.Equal(2, file.Alarms.Count);
             Assert.Equal("$$ DBG: modem restarted", ((DebugData)file.Debugs.Cast<object>().Single()).Data);
+
+            // A month-first culture reads the same reading and alarm times.
+            Download.UnderCulture("en-US", () => file = new QuamerenXMLFile(path, Download.TwoTransmitters, ""));
+            Assert.Equal(new DateTime(2024, 12, 4, 15, 0, 0), ((RecordingData)file.Readings[2]).ReadingDateTime);
+            Assert.Equal(new DateTime(2024, 12, 4, 9, 45, 0), ((AlarmData)file.Alarms[0]).Time);
         }
 
         [Fact]

@@ -564,16 +564,15 @@ namespace PriveTro
 				probe2LowerLimit = (decimal)Convert.ToDouble(dataRecord.Substring(37,5)) * (decimal)0.1;
 				probe2TimeDelay = Convert.ToInt32(dataRecord.Substring(42,4));
 				// The twelve characters are yyMMddHHmmss. They are rearranged to dd/MM/yy
-				// HH:mm:ss, so "240315143005" becomes "15/03/24 14:30:05". Convert.ToDateTime
-				// parses this with the current culture, so the field order only holds under a
-				// day-first culture.
+				// HH:mm:ss, so "240315143005" becomes "15/03/24 14:30:05", and parsed in that
+				// exact form whatever the current culture.
 				string recordedDateTime = dataRecord.Substring(46,12);
-				readingDateTime = Convert.ToDateTime(recordedDateTime.Substring(4,2) + "/" +
+				readingDateTime = DateTime.ParseExact(recordedDateTime.Substring(4,2) + "/" +
 					recordedDateTime.Substring(2,2) + "/" +
 					recordedDateTime.Substring(0,2) + " " +
 					recordedDateTime.Substring(6,2) + ":" +
 					recordedDateTime.Substring(8,2) + ":" +
-					recordedDateTime.Substring(10,2));
+					recordedDateTime.Substring(10,2), "dd/MM/yy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			catch (System.Exception exc){
 				// The raw record is wrapped into the message so a rejected line can be found.
@@ -629,13 +628,13 @@ namespace PriveTro
 				else if (record.Substring(21,13).Trim() == "GSM  IP02") {message = "Input 2";}
 				else {message = record.Substring(21,13);}
 				// The date is stored yyMMdd at offset 34 and the time HHmmss at offset 41. They
-				// are rearranged to dd/MM/yy HH:mm:ss and parsed with the current culture.
-				time = Convert.ToDateTime(record.Substring(38,2) + "/" +
+				// are rearranged to dd/MM/yy HH:mm:ss and parsed in that exact form.
+				time = DateTime.ParseExact(record.Substring(38,2) + "/" +
 					record.Substring(36,2) + "/" +
 					record.Substring(34,2) + " " +
 					record.Substring(41,2) + ":" +
 					record.Substring(43,2) + ":" +
-					record.Substring(45,2));
+					record.Substring(45,2), "dd/MM/yy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
 				sendfail = record.Substring(47,5);
 				notUsed = record.Substring(52,5);
 			}
