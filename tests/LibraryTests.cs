@@ -28,9 +28,9 @@ namespace AS300Analysis.Tests
             Assert.Equal(DBNull.Value, one["IP2MaxTemp"]);
             Assert.Equal(DBNull.Value, one["IP2AverageTemp"]);
             Assert.Equal(10, ten["TransmitterNum"]);
-            Assert.Equal(5.9m, ten["IP2MaxTemp"]);
+            Assert.Equal(7.2m, ten["IP2MaxTemp"]);
             Assert.Equal(3.2m, ten["IP2MinTemp"]);
-            Assert.Equal(4.55m, ten["IP2AverageTemp"]);
+            Assert.Equal(5.2m, ten["IP2AverageTemp"]);
 
             Transmitter first = transFile.Transmitters().getTransmitter(1);
             Assert.Equal(new[] { new DateTime(2024, 12, 3, 6, 0, 0), new DateTime(2024, 12, 3, 21, 0, 0), new DateTime(2024, 12, 4, 15, 0, 0) },

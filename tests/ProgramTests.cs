@@ -13,7 +13,7 @@ namespace AS300Analysis.Tests
     public class ProgramTests : IDisposable
     {
         private readonly frmMain main = new frmMain();
-        private readonly frmViewTransmitter viewer;
+        private frmViewTransmitter viewer;
 
         public ProgramTests()
         {
@@ -89,10 +89,11 @@ namespace AS300Analysis.Tests
         {
             Find<ComboBox>(viewer, "cboTransmitters").SelectedIndex = 1;
 
-            Assert.Equal(new[] { "456", "5.7", "5.9", "3.2", "4.6" },
+            Assert.Equal(new[] { "456", "5.7", "7.2", "3.2", "5.2" },
                 new[] { "txtSerialNumber", "txtIP1MaxTemp", "txtIP2MaxTemp", "txtIP2MinTemp", "txtIP2AvgeTemp" }.Select(Text));
             Assert.Equal(2, Readings.Rows.Count);
-            Assert.Equal("5.9", Readings.Rows[1].Cells["colProbe2Temp"].Value);
+            Assert.Equal("7.2", Readings.Rows[1].Cells["colProbe2Temp"].Value);
+            Assert.Equal(new[] { Color.Empty, Color.Red }, Readings.Rows.Cast<DataGridViewRow>().Select(r => r.DefaultCellStyle.BackColor));
             Chart chart = Find<Chart>(viewer, "chtTransReadings");
             Assert.Equal(2, chart.Series.Single(s => s.Name == "seriesProbe2").Points.Count);
             Assert.Equal(new DateTime(2024, 12, 4, 6, 0, 0).ToOADate(), chart.ChartAreas["Default"].AxisX.Maximum);
@@ -101,17 +102,22 @@ namespace AS300Analysis.Tests
         [Fact]
         public void FilterShowsTheChosenRangeAndUntickingItShowsAll()
         {
-            Find<CheckBox>(viewer, "chkFilter").Checked = true;
-            Find<DateTimePicker>(viewer, "dtpFilterStartDate").Value = new DateTime(2024, 12, 3);
-            Find<DateTimePicker>(viewer, "dtpFilterStartTime").Value = new DateTime(2024, 12, 3, 12, 0, 0);
-            Find<DateTimePicker>(viewer, "dtpFilterEndDate").Value = new DateTime(2024, 12, 4);
-            Find<DateTimePicker>(viewer, "dtpFilterEndTime").Value = new DateTime(2024, 12, 4, 12, 0, 0);
-            Find<Button>(viewer, "cmdFilter").PerformClick();
-            Assert.Equal("03/12/2024 21:00:00", Readings.Rows.Cast<DataGridViewRow>().Single().Cells[0].Value);
+            // In a viewer opened under a month-first culture.
+            Download.UnderCulture("en-US", () =>
+            {
+                viewer = main.OpenFiles(new[] { Download.Write(Download.TwoTransmitters) });
+                Find<CheckBox>(viewer, "chkFilter").Checked = true;
+                Find<DateTimePicker>(viewer, "dtpFilterStartDate").Value = new DateTime(2024, 12, 3);
+                Find<DateTimePicker>(viewer, "dtpFilterStartTime").Value = new DateTime(2024, 12, 3, 12, 0, 0);
+                Find<DateTimePicker>(viewer, "dtpFilterEndDate").Value = new DateTime(2024, 12, 4);
+                Find<DateTimePicker>(viewer, "dtpFilterEndTime").Value = new DateTime(2024, 12, 4, 12, 0, 0);
+                Find<Button>(viewer, "cmdFilter").PerformClick();
+                Assert.Equal("03/12/2024 21:00:00", Readings.Rows.Cast<DataGridViewRow>().Single().Cells[0].Value);
 
-            Find<CheckBox>(viewer, "chkFilter").Checked = false;
-            Assert.Equal(3, Readings.Rows.Count);
-            Assert.False(Find<Button>(viewer, "cmdFilter").Enabled);
+                Find<CheckBox>(viewer, "chkFilter").Checked = false;
+                Assert.Equal(3, Readings.Rows.Count);
+                Assert.False(Find<Button>(viewer, "cmdFilter").Enabled);
+            });
         }
 
         [Fact]
@@ -123,13 +129,18 @@ namespace AS300Analysis.Tests
             Axis axisX = chart.ChartAreas["Default"].AxisX;
             Assert.Equal(4, axisX.LabelStyle.Interval);
 
-            foreach (string handler in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
-                typeof(Control).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.Left, 1, handler == "OnMouseDown" ? 100 : 300, 100, 0) });
-
-            Assert.InRange(axisX.Maximum - axisX.Minimum, 0.1, 1);
-            Assert.Equal(axisX.View.GetViewMaximum(), axisX.Maximum, 6);
+            Action<string, int> mouse = (handler, x) => typeof(Control).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, 100, 0) });
+            mouse("OnMouseDown", 100);
+            mouse("OnMouseMove", 300);
+            mouse("OnMouseUp", 300);
+            Assert.InRange(axisX.View.GetViewMaximum() - axisX.View.GetViewMinimum(), 0.1, 1);
             Assert.Equal(1, axisX.LabelStyle.Interval);
+
+            // A double-click resets the zoom to the whole range.
+            mouse("OnMouseDoubleClick", 300);
+            Assert.Equal(new DateTime(2024, 12, 4, 15, 0, 0).ToOADate(), axisX.View.GetViewMaximum());
+            Assert.Equal(4, axisX.LabelStyle.Interval);
 
             Find<CheckBox>(viewer, "chkScaleBreak").Checked = true;
             Assert.True(chart.ChartAreas["Default"].AxisY.ScaleBreakStyle.Enabled);

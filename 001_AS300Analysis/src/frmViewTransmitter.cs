@@ -219,7 +219,7 @@ namespace AS300Analysis
                 this.chtTransReadings.SaveAsImage(ms, Dundas.Charting.WinControl.ChartImageFormat.Jpeg);
 
                 //Convert Memory Stream to Byte
-                byte[] imageBytesFile = ms.GetBuffer();
+                byte[] imageBytesFile = ms.ToArray();
 
                 DataTable dtTable = new PriveTro.AS300.tableChartDataTable();
 
@@ -366,11 +366,11 @@ namespace AS300Analysis
                     // Probe 2 is checked after probe 1, so an out-of-range probe 2 colour replaces
                     // probe 1's. When probe 2 is in range the row keeps probe 1's colour.
                     decimal temp2 = System.Convert.ToDecimal(dtTransAlarms.Rows[i]["Probe2ActualTemp"]);
-                    if (temp2 >= uppL)
+                    if (temp2 >= System.Convert.ToDecimal(dtTransAlarms.Rows[i]["Probe2UpperLimit"]))
                     {
                         dvgReadings.Rows[i].DefaultCellStyle.BackColor = Color.Red;
                     }
-                    else if (temp2 <= lowL)
+                    else if (temp2 <= System.Convert.ToDecimal(dtTransAlarms.Rows[i]["Probe2LowerLimit"]))
                     {
                         dvgReadings.Rows[i].DefaultCellStyle.BackColor = Color.Blue;
                     }
@@ -657,16 +657,15 @@ namespace AS300Analysis
             DateTime datePart;
             DateTime timePart;
 
-            // The date part of the date picker and the time part of the time picker are joined as
-            // "dd/MM/yyyy HH:mm:ss" text. That text is parsed in the current culture, which must
-            // read the day before the month. Fractions of a second are dropped.
+            // The date part of the date picker and the time part of the time picker are joined,
+            // whatever the culture. Fractions of a second are dropped.
             datePart = Convert.ToDateTime(dtpFilterStartDate.Value);
             timePart = Convert.ToDateTime(dtpFilterStartTime.Value);
-            startDate = Convert.ToDateTime(datePart.ToString("dd/MM/yyyy") + " " + timePart.ToString("HH:mm:ss"));
+            startDate = datePart.Date + new TimeSpan(timePart.Hour, timePart.Minute, timePart.Second);
 
             datePart = Convert.ToDateTime(dtpFilterEndDate.Value);
             timePart = Convert.ToDateTime(dtpFilterEndTime.Value);
-            endDate = Convert.ToDateTime(datePart.ToString("dd/MM/yyyy") + " " + timePart.ToString("HH:mm:ss"));
+            endDate = datePart.Date + new TimeSpan(timePart.Hour, timePart.Minute, timePart.Second);
 
 
             // Equal start and end values are allowed.
@@ -784,8 +783,7 @@ namespace AS300Analysis
             // Only whole days and hours count. A span of 3 days 23 hours has Days 3 and takes the
             // second branch; 4 days or more take this one. The branches give 12-hour labels for 4
             // or more days, 4-hour labels for 1 to 3 days, hourly labels under a day with 2 or
-            // more whole hours, and 10-minute labels under an hour. A span under a day with Hours
-            // exactly 1 matches no branch and keeps the previous axis settings.
+            // more whole hours, and 10-minute labels under two hours.
             if (timeSpan.Days > 3)
             {
                 this.chtTransReadings.ChartAreas["Default"].AxisX.LabelStyle.Format = "t";
@@ -805,6 +803,7 @@ namespace AS300Analysis
                 this.chtTransReadings.ChartAreas["Default"].AxisX.MinorGrid.LineWidth = 1;
                 this.chtTransReadings.ChartAreas["Default"].AxisX.MinorGrid.IntervalType = Dundas.Charting.WinControl.DateTimeIntervalType.Hours;
                 // A second label row spans the whole range and shows its date as dd/MM/yyyy.
+                this.chtTransReadings.ChartAreas["Default"].AxisX.CustomLabels.Clear();
                 this.chtTransReadings.ChartAreas["Default"].AxisX.CustomLabels.Add(1, Dundas.Charting.WinControl.DateTimeIntervalType.Days, viewableStart.ToOADate(), viewableEnd.ToOADate(), "dd/MM/yyyy", Dundas.Charting.WinControl.LabelRow.Second, Dundas.Charting.WinControl.LabelMark.LineSideMark);
             }
             else if (timeSpan.Days >= 1)
@@ -850,7 +849,7 @@ namespace AS300Analysis
                 this.chtTransReadings.ChartAreas["Default"].AxisX.MinorGrid.LineWidth = 1;
                 this.chtTransReadings.ChartAreas["Default"].AxisX.MinorGrid.IntervalType = Dundas.Charting.WinControl.DateTimeIntervalType.Minutes;
             }
-            else if (timeSpan.Hours < 1)
+            else if (timeSpan.Hours <= 1)
             {
                 this.chtTransReadings.ChartAreas["Default"].AxisX.LabelStyle.Format = "t";
                 this.chtTransReadings.ChartAreas["Default"].AxisX.LabelStyle.IntervalOffset = 0;
@@ -912,9 +911,13 @@ namespace AS300Analysis
                 viewableEnd = DateTime.FromOADate(this.chtTransReadings.ChartAreas["Default"].AxisX.Maximum);
             }
             
-            // setAxisScales also writes AxisX.Minimum and Maximum, so after a zoom they equal the
-            // zoomed bounds.
+            // setAxisScales also writes AxisX.Minimum and Maximum. They are put back afterwards, so
+            // the axis keeps the full range and a reset of the zoom shows all of it again.
+            double axisMinimum = this.chtTransReadings.ChartAreas["Default"].AxisX.Minimum;
+            double axisMaximum = this.chtTransReadings.ChartAreas["Default"].AxisX.Maximum;
             setAxisScales(viewableStart, viewableEnd);
+            this.chtTransReadings.ChartAreas["Default"].AxisX.Minimum = axisMinimum;
+            this.chtTransReadings.ChartAreas["Default"].AxisX.Maximum = axisMaximum;
          }
     }
 }
