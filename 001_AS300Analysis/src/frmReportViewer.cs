@@ -64,6 +64,7 @@ namespace AS300Analysis
             // set.
             olanMyReport.SetDataSource(transmitterReadings);
             crvReportViewer.ReportSource = olanMyReport;
+            this.Disposed += delegate { olanMyReport.Dispose(); };
         }
 
         /// <summary>
@@ -78,11 +79,11 @@ namespace AS300Analysis
             olanMyReport.DataDefinition.FormulaFields["ReportTitle"].Text = "\"" + reportTitle + "\"";
             olanMyReport.DataDefinition.FormulaFields["TransmitterNumber"].Text = "\"" + selectedTransmitter.transNum.ToString("00") + "\"";
             olanMyReport.DataDefinition.FormulaFields["SerialNumber"].Text = "\"" + selectedTransmitter.serialNum.ToString() + "\"";
-            // Descriptions are inserted as they are. A null description concatenates as an empty
-            // string.
-            olanMyReport.DataDefinition.FormulaFields["DescIP1"].Text = "\"" + selectedTransmitter.descIP1 + "\"";
-            olanMyReport.DataDefinition.FormulaFields["DescIP2"].Text = "\"" + selectedTransmitter.descIP2 + "\"";
-            olanMyReport.DataDefinition.FormulaFields["DescIP3"].Text = "\"" + selectedTransmitter.descIP3 + "\"";
+            // A double quote in a description is doubled, so it stays inside the string literal. A
+            // null description concatenates as an empty string.
+            olanMyReport.DataDefinition.FormulaFields["DescIP1"].Text = "\"" + (selectedTransmitter.descIP1 + "").Replace("\"", "\"\"") + "\"";
+            olanMyReport.DataDefinition.FormulaFields["DescIP2"].Text = "\"" + (selectedTransmitter.descIP2 + "").Replace("\"", "\"\"") + "\"";
+            olanMyReport.DataDefinition.FormulaFields["DescIP3"].Text = "\"" + (selectedTransmitter.descIP3 + "").Replace("\"", "\"\"") + "\"";
             olanMyReport.DataDefinition.FormulaFields["FirstReading"].Text = "\"" + selectedTransmitter.firstReading.ToString() + "\"";
             olanMyReport.DataDefinition.FormulaFields["LastReading"].Text = "\"" + selectedTransmitter.lastReading.ToString() + "\"";
             olanMyReport.DataDefinition.FormulaFields["NumOfReadings"].Text = "\"" + selectedTransmitter.numOfReadings.ToString() + "\"";
@@ -107,6 +108,7 @@ namespace AS300Analysis
 
             olanMyReport.SetDataSource(tableChart);
             crvReportViewer.ReportSource = olanMyReport;
+            this.Disposed += delegate { olanMyReport.Dispose(); };
         }
 
         public void setSummaryReport(String transFileTitle, DataTable transmitters, DataTable alarmData)
@@ -120,6 +122,7 @@ namespace AS300Analysis
             // subreport staying first in the layout.
             olanMyReport.Subreports[0].SetDataSource(alarmData);
             crvReportViewer.ReportSource = olanMyReport;
+            this.Disposed += delegate { olanMyReport.Dispose(); };
         }
 
         /// <summary>
@@ -133,6 +136,7 @@ namespace AS300Analysis
             olanMyReport.DataDefinition.FormulaFields["ReportTitle"].Text = "\"" + reportTitle + "\"";
             olanMyReport.SetDataSource(alarmData);
             crvReportViewer.ReportSource = olanMyReport;
+            this.Disposed += delegate { olanMyReport.Dispose(); };
         }
     }
 }
