@@ -97,7 +97,7 @@ namespace AS300Analysis
 
         private void mnuReportsGraph_Click(object sender, EventArgs e)
         {
-            openReport((report, viewer) => report.setGraphReport(viewer.transFile.transFileTitle, viewer.selectedTransmitter, viewer.chartFileName));
+            openReport((report, viewer) => report.setGraphReport(viewer.transFile.transFileTitle, viewer.selectedTransmitter, viewer.chartTable));
         }
 
         private void mnuReportsSummary_Click(object sender, EventArgs e)

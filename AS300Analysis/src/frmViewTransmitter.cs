@@ -209,7 +209,7 @@ namespace AS300Analysis
             }
         }
 
-        public DataTable chartFileName
+        public DataTable chartTable
         {
             get
             {
@@ -318,7 +318,7 @@ namespace AS300Analysis
             // DateTime.ToString() drops fractions of a second from the bounds. ToTable copies the
             // matching rows into a new table and leaves dtInput unchanged.
             dv.RowFilter = "Time >= '" + startDate.ToString() + "' AND Time <= '" + endDate.ToString() + "'";
-            DataTable dtTransAlarms = dv.ToTable();
+            DataTable dtFilteredReadings = dv.ToTable();
 
             //Clear current data grid
             dvgReadings.Rows.Clear();
@@ -328,24 +328,24 @@ namespace AS300Analysis
             // The loop reads rows by index i rather than dr so that i also addresses the grid row
             // just added. This holds only because the grid is cleared first and AllowUserToAddRows
             // is false, which leaves no extra row.
-            foreach (DataRow dr in dtTransAlarms.Rows)
+            foreach (DataRow dr in dtFilteredReadings.Rows)
             {
                 //Add data row to dvgReadings
-                dvgReadings.Rows.Add(System.Convert.ToDateTime(dtTransAlarms.Rows[i]["Time"]).ToString("dd/MM/yyyy HH:mm:ss"),
-                                    System.Convert.ToDecimal(dtTransAlarms.Rows[i]["Probe1ActualTemp"]).ToString("0.0"),
-                                    System.Convert.ToDecimal(dtTransAlarms.Rows[i]["Probe1UpperLimit"]).ToString("0.0"),
-                                    System.Convert.ToDecimal(dtTransAlarms.Rows[i]["Probe1LowerLimit"]).ToString("0.0"),
-                                    System.Convert.ToInt32(dtTransAlarms.Rows[i]["Probe1TimeDelay"]).ToString("0"),
-                                    dtTransAlarms.Rows[i]["Probe2ActualTemp"] == System.DBNull.Value ? "N/A" : System.Convert.ToDecimal(dtTransAlarms.Rows[i]["Probe2ActualTemp"]).ToString("0.0"),
-                                    System.Convert.ToDecimal(dtTransAlarms.Rows[i]["Probe2UpperLimit"]).ToString("0.0"),
-                                    System.Convert.ToDecimal(dtTransAlarms.Rows[i]["Probe2LowerLimit"]).ToString("0.0"),
-                                    System.Convert.ToInt32(dtTransAlarms.Rows[i]["Probe2TimeDelay"]).ToString("0")
+                dvgReadings.Rows.Add(System.Convert.ToDateTime(dtFilteredReadings.Rows[i]["Time"]).ToString("dd/MM/yyyy HH:mm:ss"),
+                                    System.Convert.ToDecimal(dtFilteredReadings.Rows[i]["Probe1ActualTemp"]).ToString("0.0"),
+                                    System.Convert.ToDecimal(dtFilteredReadings.Rows[i]["Probe1UpperLimit"]).ToString("0.0"),
+                                    System.Convert.ToDecimal(dtFilteredReadings.Rows[i]["Probe1LowerLimit"]).ToString("0.0"),
+                                    System.Convert.ToInt32(dtFilteredReadings.Rows[i]["Probe1TimeDelay"]).ToString("0"),
+                                    dtFilteredReadings.Rows[i]["Probe2ActualTemp"] == System.DBNull.Value ? "N/A" : System.Convert.ToDecimal(dtFilteredReadings.Rows[i]["Probe2ActualTemp"]).ToString("0.0"),
+                                    System.Convert.ToDecimal(dtFilteredReadings.Rows[i]["Probe2UpperLimit"]).ToString("0.0"),
+                                    System.Convert.ToDecimal(dtFilteredReadings.Rows[i]["Probe2LowerLimit"]).ToString("0.0"),
+                                    System.Convert.ToInt32(dtFilteredReadings.Rows[i]["Probe2TimeDelay"]).ToString("0")
                                     );
 
                 //Set row colour depending on actual temprature value
-                decimal temp1 = System.Convert.ToDecimal(dtTransAlarms.Rows[i]["Probe1ActualTemp"]);
-                decimal uppL = System.Convert.ToDecimal(dtTransAlarms.Rows[i]["Probe1UpperLimit"]);
-                decimal lowL = System.Convert.ToDecimal(dtTransAlarms.Rows[i]["Probe1LowerLimit"]);
+                decimal temp1 = System.Convert.ToDecimal(dtFilteredReadings.Rows[i]["Probe1ActualTemp"]);
+                decimal uppL = System.Convert.ToDecimal(dtFilteredReadings.Rows[i]["Probe1UpperLimit"]);
+                decimal lowL = System.Convert.ToDecimal(dtFilteredReadings.Rows[i]["Probe1LowerLimit"]);
                 // Grid colours include equality: red at or above the upper limit, blue at or below
                 // the lower limit, and the default style otherwise. The chart uses strict
                 // comparisons, so a reading equal to a limit is coloured here but not on the
@@ -360,17 +360,17 @@ namespace AS300Analysis
                 }
 
                 //Set row colour depending on actual temprature value for probe 2
-                if (dtTransAlarms.Rows[i]["Probe2ActualTemp"] != System.DBNull.Value)
+                if (dtFilteredReadings.Rows[i]["Probe2ActualTemp"] != System.DBNull.Value)
                 {
 
                     // Probe 2 is checked after probe 1, so an out-of-range probe 2 colour replaces
                     // probe 1's. When probe 2 is in range the row keeps probe 1's colour.
-                    decimal temp2 = System.Convert.ToDecimal(dtTransAlarms.Rows[i]["Probe2ActualTemp"]);
-                    if (temp2 >= System.Convert.ToDecimal(dtTransAlarms.Rows[i]["Probe2UpperLimit"]))
+                    decimal temp2 = System.Convert.ToDecimal(dtFilteredReadings.Rows[i]["Probe2ActualTemp"]);
+                    if (temp2 >= System.Convert.ToDecimal(dtFilteredReadings.Rows[i]["Probe2UpperLimit"]))
                     {
                         dvgReadings.Rows[i].DefaultCellStyle.BackColor = Color.Red;
                     }
-                    else if (temp2 <= System.Convert.ToDecimal(dtTransAlarms.Rows[i]["Probe2LowerLimit"]))
+                    else if (temp2 <= System.Convert.ToDecimal(dtFilteredReadings.Rows[i]["Probe2LowerLimit"]))
                     {
                         dvgReadings.Rows[i].DefaultCellStyle.BackColor = Color.Blue;
                     }
@@ -380,7 +380,7 @@ namespace AS300Analysis
             }
 
             //Plot chart
-            DisplayChartData(dtTransAlarms, startDate, endDate);  
+            DisplayChartData(dtFilteredReadings, startDate, endDate);  
         }
 
         private void DisplayChartData(DataTable dtReadings, DateTime startDate, DateTime endDate)
