@@ -91,7 +91,7 @@ namespace AS300Analysis
                 txtSerialNumber.Text = trans.serialNum.ToString("0000");
 
                 //Display the transmitter readings
-                getTransData(Convert.ToInt32(trans.transNum));
+                getTransData(trans.transNum);
 
                 //Add each transmitter number to the combobox.
                 foreach (Transmitter currentTrans in objTransList)
@@ -659,12 +659,12 @@ namespace AS300Analysis
 
             // The date part of the date picker and the time part of the time picker are joined,
             // whatever the culture. Fractions of a second are dropped.
-            datePart = Convert.ToDateTime(dtpFilterStartDate.Value);
-            timePart = Convert.ToDateTime(dtpFilterStartTime.Value);
+            datePart = dtpFilterStartDate.Value;
+            timePart = dtpFilterStartTime.Value;
             startDate = datePart.Date + new TimeSpan(timePart.Hour, timePart.Minute, timePart.Second);
 
-            datePart = Convert.ToDateTime(dtpFilterEndDate.Value);
-            timePart = Convert.ToDateTime(dtpFilterEndTime.Value);
+            datePart = dtpFilterEndDate.Value;
+            timePart = dtpFilterEndTime.Value;
             endDate = datePart.Date + new TimeSpan(timePart.Hour, timePart.Minute, timePart.Second);
 
 

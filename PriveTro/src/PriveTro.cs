@@ -484,7 +484,7 @@ namespace PriveTro
 			finally
 			{
 				if (data != null)
-					((IDisposable)data).Dispose();
+					data.Dispose();
 			}
 		}
 
@@ -548,20 +548,20 @@ namespace PriveTro
 				serialNumber = dataRecord.Substring(0,4);
 				// The transmitter number is two hex digits, so "0A" is stored as "10". Lookups
 				// elsewhere convert this decimal text back to a number.
-				txNumber = ((int) int.Parse(dataRecord.Substring(4,2), System.Globalization.NumberStyles.HexNumber)).ToString();
+				txNumber = int.Parse(dataRecord.Substring(4,2), System.Globalization.NumberStyles.HexNumber).ToString();
 				status = dataRecord.Substring(6,2);
-				probe1ActualTemp = (decimal)Convert.ToDouble(dataRecord.Substring(8,5)) * (decimal)0.1;
-				probe1UpperLimit = (decimal)Convert.ToDouble(dataRecord.Substring(13,5)) * (decimal)0.1;
-				probe1LowerLimit = (decimal)Convert.ToDouble(dataRecord.Substring(18,5)) * (decimal)0.1;
+				probe1ActualTemp = (decimal)Convert.ToDouble(dataRecord.Substring(8,5)) * 0.1m;
+				probe1UpperLimit = (decimal)Convert.ToDouble(dataRecord.Substring(13,5)) * 0.1m;
+				probe1LowerLimit = (decimal)Convert.ToDouble(dataRecord.Substring(18,5)) * 0.1m;
 				probe1TimeDelay = Convert.ToInt32(dataRecord.Substring(23,4));
 				// Probe 2 is read only when this field is not "9999". Otherwise probe2ActualTemp
 				// keeps its default of zero, which orderReadings later turns into "no second
 				// probe" if every reading for the transmitter is zero.
 				if (dataRecord.Substring(28,4) != "9999"){
-					probe2ActualTemp = (decimal)Convert.ToDouble(dataRecord.Substring(27,5)) * (decimal)0.1;
+					probe2ActualTemp = (decimal)Convert.ToDouble(dataRecord.Substring(27,5)) * 0.1m;
 				}
-				probe2UpperLimit = (decimal)Convert.ToDouble(dataRecord.Substring(32,5)) * (decimal)0.1;
-				probe2LowerLimit = (decimal)Convert.ToDouble(dataRecord.Substring(37,5)) * (decimal)0.1;
+				probe2UpperLimit = (decimal)Convert.ToDouble(dataRecord.Substring(32,5)) * 0.1m;
+				probe2LowerLimit = (decimal)Convert.ToDouble(dataRecord.Substring(37,5)) * 0.1m;
 				probe2TimeDelay = Convert.ToInt32(dataRecord.Substring(42,4));
 				// The twelve characters are yyMMddHHmmss. They are rearranged to dd/MM/yy
 				// HH:mm:ss, so "240315143005" becomes "15/03/24 14:30:05", and parsed in that
@@ -820,8 +820,8 @@ namespace PriveTro
 		public string transFileTitle {get{
 				// Dates are compared as dd/MM/yyyy text, so readings on one day give a single date
 				// and anything longer gives "start to end".
-				string startDate = Convert.ToDateTime(transmitter.firstReading).ToString("dd/MM/yyyy");
-				string endDate = Convert.ToDateTime(transmitter.lastReading).ToString("dd/MM/yyyy");
+				string startDate = transmitter.firstReading.ToString("dd/MM/yyyy");
+				string endDate = transmitter.lastReading.ToString("dd/MM/yyyy");
 				string title = "";
 				if (startDate != endDate) {
 					title = startDate + " to " + endDate;
