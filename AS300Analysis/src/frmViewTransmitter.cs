@@ -109,10 +109,9 @@ namespace AS300Analysis
             }
 
             //Get all the dtAlarms from the _transfile object.
-            Alarms _alarmData = _transFile.AlarmData();
             // Alarms are loaded even when the file has no transmitters. In that case nothing is
             // selected and transmitter stays null.
-            dtAlarms = _alarmData.alarmReadings;
+            dtAlarms = _transFile.AlarmData().alarmReadings;
 
             //Display the alarm data.
             DataView dv = new DataView(dtAlarms, "", "Time ASC", DataViewRowState.CurrentRows);
@@ -129,14 +128,13 @@ namespace AS300Analysis
         /// <param name="e">The <see cref="System.EventArgs" /> instance containing the event data.</param>
         private void cboTransmitters_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Items are two-digit text such as "03", which Convert.ToInt32 reads as 3.
-            string t = cboTransmitters.SelectedItem.ToString();
             //Need to block the UI interaction as load time of graph can cause app to hang
 
             //Display a circle cursor
             this.Cursor = Cursors.WaitCursor;
             // getTransData runs on the UI thread, so no input is processed until it returns.
-            getTransData(Convert.ToInt32(t));
+            // Items are two-digit text such as "03", which Convert.ToInt32 reads as 3.
+            getTransData(Convert.ToInt32(cboTransmitters.SelectedItem.ToString()));
             //Display an arrow cursor
             this.Cursor = Cursors.Default;
         }
@@ -218,14 +216,12 @@ namespace AS300Analysis
                 System.IO.MemoryStream ms = new System.IO.MemoryStream();
                 this.chtTransReadings.SaveAsImage(ms, Dundas.Charting.WinControl.ChartImageFormat.Jpeg);
 
-                //Convert Memory Stream to Byte
-                byte[] imageBytesFile = ms.ToArray();
-
                 DataTable dtTable = new PriveTro.AS300.tableChartDataTable();
 
                 DataRow drRow = dtTable.NewRow();
 
-                drRow["ChartImage"] = imageBytesFile;
+                //Convert Memory Stream to Byte
+                drRow["ChartImage"] = ms.ToArray();
 
                 dtTable.Rows.Add(drRow);
 
@@ -532,13 +528,9 @@ namespace AS300Analysis
             int i = 0;
             foreach (DataRow dr in dtAlarms.Rows)
             {
-                //Convert time
-                DateTime time = Convert.ToDateTime(dtAlarms.Rows[i]["Time"]);
-                // The pattern is fixed regardless of culture and matches the reading grid.
-                string time_diaplay_as_string = time.ToString("dd/MM/yyyy HH:mm:ss");
-
                 //Add data row to dvgReadings
-                dvgAlarms.Rows.Add(time_diaplay_as_string, dtAlarms.Rows[i]["SMSDirection"].ToString(), dtAlarms.Rows[i]["GSMNumber"].ToString(),
+                // The time pattern is fixed regardless of culture and matches the reading grid.
+                dvgAlarms.Rows.Add(Convert.ToDateTime(dtAlarms.Rows[i]["Time"]).ToString("dd/MM/yyyy HH:mm:ss"), dtAlarms.Rows[i]["SMSDirection"].ToString(), dtAlarms.Rows[i]["GSMNumber"].ToString(),
                         dtAlarms.Rows[i]["Message"].ToString(), dtAlarms.Rows[i]["SendFail"].ToString());
                 i++;
             }
@@ -577,11 +569,8 @@ namespace AS300Analysis
                 //Save the chart as an image in the Memory Stream
                 this.chtTransReadings.SaveAsImage(ms, System.Drawing.Imaging.ImageFormat.Bmp);
 
-                //Convert the memory stream into a bitmap
-                System.Drawing.Bitmap b = new System.Drawing.Bitmap(ms);
-
-                //Copy the file to the clipboard
-                Clipboard.SetDataObject(b);
+                //Copy the memory stream to the clipboard as a bitmap
+                Clipboard.SetDataObject(new System.Drawing.Bitmap(ms));
             }
         }
 
@@ -686,7 +675,6 @@ namespace AS300Analysis
         /// <param name="e">The <see cref="System.EventArgs" /> instance containing the event data.</param>
         private void frmViewTransmitter_Load(object sender, EventArgs e)
         {
-            Size _formViewerSize = global::AS300Analysis.Properties.Settings.Default.ViewerWindowSize;
             // The saved size replaces the designer's size on every load.
             this.Size = global::AS300Analysis.Properties.Settings.Default.ViewerWindowSize;
         }

@@ -142,8 +142,7 @@ namespace AS300Analysis
 		public virtual string GetCustomizedCacheKey(RequestContext request)
 		{
 			// Null supplies no custom cache key for the request.
-			String key = null;
-			return key;
+			return null;
 		}
 
 	}

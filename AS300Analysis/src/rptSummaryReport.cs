@@ -155,8 +155,7 @@ namespace AS300Analysis
 		public virtual string GetCustomizedCacheKey(RequestContext request)
 		{
 			// Returning null means no custom cache key is supplied.
-			String key = null;
-			return key;
+			return null;
 		}
 
 	}

@@ -514,9 +514,7 @@ namespace PriveTro
 
 			// SelectSingleNode returns null when the path matches nothing, and InnerText is then
 			// read from null.
-			XmlNode topNode = xmlDoc.SelectSingleNode(nodePath);
-
-			return topNode.InnerText;
+			return xmlDoc.SelectSingleNode(nodePath).InnerText;
 
 		}
 	}
@@ -665,9 +663,6 @@ namespace PriveTro
 		/// 2 values count as non-numeric.
 		/// </summary>
 		public static bool IsNumeric(Object Expression) {
-			// Variable to collect the Return value of the TryParse method.
-			bool isNum;
-
 			// Define variable to collect out parameter of the TryParse method.
 			// If the conversion fails, the out parameter is zero.
 			double retNum;
@@ -677,8 +672,7 @@ namespace PriveTro
 			// number equivalent.
 			// The TryParse method does not generate an exception if the conversion fails.
 			// If the conversion passes, True is returned. If it does not, False is returned.
-			isNum = Double.TryParse(Convert.ToString(Expression), System.Globalization.NumberStyles.Any, System.Globalization.NumberFormatInfo.InvariantInfo, out retNum);
-			return  isNum;
+			return Double.TryParse(Convert.ToString(Expression), System.Globalization.NumberStyles.Any, System.Globalization.NumberFormatInfo.InvariantInfo, out retNum);
 		}
 	}
 	
@@ -735,9 +729,7 @@ namespace PriveTro
 		}
 
 		public DataTable transmittersTable(){
-			DataTable transmittersTable = new AS300.tableTransmitterDataTable();
-
-			return transmittersTable;
+			return new AS300.tableTransmitterDataTable();
 		}
 
 		
@@ -971,9 +963,7 @@ namespace PriveTro
 				// Rows are returned in transmitter-number order whatever order the files were read
 				// in.
 				DataView dv = new DataView(transDataTbl,"","TransmitterNum ASC",DataViewRowState.CurrentRows);
-				DataTable OrderedTransTable = dv.ToTable();
-
-				return OrderedTransTable;
+				return dv.ToTable();
 
 			}
 		}	
