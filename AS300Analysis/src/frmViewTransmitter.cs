@@ -585,7 +585,7 @@ namespace AS300Analysis
             //tabViews Control
             tabViews.Top = 201;
             tabViews.Width = this.Width - tabViews.Left * 4;
-            tabViews.Height = this.Height - 201 - 50;
+            tabViews.Height = this.Height - tabViews.Top - 50;
         }
 
         /// <summary>
