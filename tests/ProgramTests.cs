@@ -9,7 +9,7 @@ using Xunit;
 
 namespace AS300Analysis.Tests
 {
-    /// <summary>The jobs, through the main window as the program joins them.</summary>
+    /// <summary>What a user does, through the main window.</summary>
     public class ProgramTests : IDisposable
     {
         private readonly frmMain main = new frmMain();
